@@ -29,5 +29,21 @@ namespace Runtime
 			AppDomain.CurrentDomain.DomainUnload += OnDomainUnload;
 			AppDomain.CurrentDomain.ProcessExit += OnDomainUnload;
 		}
+
+		/// <summary>
+		/// Pops every pushed entry and runs those that are EventHandlers, last pushed first.
+		/// </summary>
+		private void OnDomainUnload(object sender, EventArgs e)
+		{
+			lock (syncRoot)
+			{
+				while (Count > 0)
+				{
+					EventHandler handler = Pop() as EventHandler;
+					if (handler != null)
+						handler(sender, e);
+				}
+			}
+		}
 	}
 }

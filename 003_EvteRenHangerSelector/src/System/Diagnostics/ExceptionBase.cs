@@ -215,6 +215,31 @@ private MultipleStack() :
 
 
 
+// <Destructor>
+
+/// <summary>
+/// Pops every pushed entry and runs those that are EventHandlers, last pushed first.
+/// </summary>
+private void Destructor(object sender, EventArgs e)
+{
+    lock (s_lock)
+    {
+        while (this.Count > 0)
+        {
+            EventHandler handler = this.Pop() as EventHandler;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
+        }
+    }
+}
+
+// </Destructor>
+
+
+
+
     }
 
 }

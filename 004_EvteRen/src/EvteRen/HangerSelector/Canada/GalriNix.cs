@@ -324,62 +324,62 @@ namespace EvteRen.HangerSelector.Canada
         {
             get
             {
-                // Maps each fastener type to its display text; SST_NAIL_NONE gives an empty
+                // Maps each fastener type to its display text; DALTATO_NAIL_NONE gives an empty
                 // string, so callers can hide rows with no fastener.
                 switch (m_type) {
-                    case NailType.SST_NAIL_NONE: return "";
-                    case NailType.SST_NAIL_58ANCHOR: return "5/8 Anchor";
-                    case NailType.SST_NAIL_34ANCHOR: return "3/4 Anchor";
-                    case NailType.SST_NAIL_8D: return "8d";
-                    case NailType.SST_NAIL_8D15: return "8dx1.5";
-                    case NailType.SST_NAIL_10D: return "10d";
-                    case NailType.SST_NAIL_10D15: return "10dx1.5";
-                    case NailType.SST_NAIL_10DCL: return "10d clinched";
-                    case NailType.SST_NAIL_16D: return "16d";
-                    case NailType.SST_NAIL_16D25: return "16dx2.5";
-                    case NailType.SST_NAIL_16DCL: return "16d clinched";
-                    case NailType.SST_NAIL_16DPLX: return "16dDPLX";
-                    case NailType.SST_NAIL_16DSINKER: return "16d Sinker";
-                    case NailType.SST_NAIL_CATALOG: return "SEE CATALOG";
-                    case NailType.SST_NAIL_12MB: return "1/2 MB";
-                    case NailType.SST_NAIL_58MB: return "5/8 MB";
-                    case NailType.SST_NAIL_34MB: return "3/4 MB";
-                    case NailType.SST_NAIL_78MB: return "7/8 MB";
-                    case NailType.SST_NAIL_1MB: return "1 MB";
-                    case NailType.SST_NAIL_RFB4X5: return "RFB#4x5";
-                    case NailType.SST_NAIL_RFB5X5: return "RFB#5x5";
-                    case NailType.SST_NAIL_RFB5X8: return "RFB#5x8";
-                    case NailType.SST_NAIL_RFB5X8SET: return "RFB#5X8 & SET Epoxy";
-                    case NailType.SST_NAIL_RFB5X12SET: return "RFB#5X12 & SET Epoxy";
-                    case NailType.SST_NAIL_SB58X24: return "SB5/8X24";
-                    case NailType.SST_NAIL_SB78X24: return "SB7/8X24";
-                    case NailType.SST_NAIL_SDS14X15: return "SDS 1/4x1-1/2";
-                    case NailType.SST_NAIL_SDS14X175: return "SDS 1/4x1-3/4";
-                    case NailType.SST_NAIL_SDS14X2: return "SDS 1/4x2";
-                    case NailType.SST_NAIL_SDS14X25: return "SDS 1/4x2-1/2";
-                    case NailType.SST_NAIL_SDS14X3: return "SDS 1/4x3";
-                    case NailType.SST_NAIL_SDS14X45: return "SDS 1/4x4-1/2";
-                    case NailType.SST_NAIL_SDS14X6: return "SDS 1/4x6";
-                    case NailType.SST_NAIL_SN8X14: return "#8x1.25";
-                    case NailType.SST_NAIL_SN8X15: return "#8x1.5";
-                    case NailType.SST_NAIL_SPEC: return "Spec.";
-                    case NailType.SST_NAIL_TAPCON14: return "TAPCON 1/4";
-                    case NailType.SST_NAIL_TAPCON316: return "TAPCON 3/16";
-                    case NailType.SST_NAIL_TEARDROP: return "Strong-Grip";
-                    case NailType.SST_NAIL_TITEN14: return "TITEN 1/4";
-                    case NailType.SST_NAIL_TITEN14X175: return "TITEN 1/4x1 3/4";
-                    case NailType.SST_NAIL_TITEN14X225: return "TITEN 1/4x2 1/4";
-                    case NailType.SST_NAIL_TITEN316X225: return "TITEN 3/16x2 1/4";
-                    case NailType.SST_NAIL_TTN38X4HD: return "TITEN 3/8x4 HD";
-                    case NailType.SST_NAIL_TTN38X5HD: return "TITEN 3/8x5 HD";
-                    case NailType.SST_NAIL_THDBP: return "THD & BP";
-                    case NailType.SST_NAIL_WELD18: return "1/8 WELD";
-                    case NailType.SST_NAIL_WELD316: return "3/16 WELD";
-                    case NailType.SST_NAIL_WELD14: return "1/4 WELD";
-                    case NailType.SST_NAIL_27512_DWL: return "1/2 x 2 3/4 Dowel";
-                    case NailType.SST_NAIL_32512_DWL: return "1/2 x 3 1/4 Dowel";
-                    case NailType.SST_NAIL_47512_DWL: return "1/2 x 4 3/4 Dowel";
-                    case NailType.SST_NAIL_12AB: return "1/2AB";
+                    case NailType.DALTATO_NAIL_NONE: return "";
+                    case NailType.DALTATO_NAIL_58ANCHOR: return "5/8 Anchor";
+                    case NailType.DALTATO_NAIL_34ANCHOR: return "3/4 Anchor";
+                    case NailType.DALTATO_NAIL_8D: return "8d";
+                    case NailType.DALTATO_NAIL_8D15: return "8dx1.5";
+                    case NailType.DALTATO_NAIL_10D: return "10d";
+                    case NailType.DALTATO_NAIL_10D15: return "10dx1.5";
+                    case NailType.DALTATO_NAIL_10DCL: return "10d clinched";
+                    case NailType.DALTATO_NAIL_16D: return "16d";
+                    case NailType.DALTATO_NAIL_16D25: return "16dx2.5";
+                    case NailType.DALTATO_NAIL_16DCL: return "16d clinched";
+                    case NailType.DALTATO_NAIL_16DPLX: return "16dDPLX";
+                    case NailType.DALTATO_NAIL_16DSINKER: return "16d Sinker";
+                    case NailType.DALTATO_NAIL_CATALOG: return "SEE CATALOG";
+                    case NailType.DALTATO_NAIL_12MB: return "1/2 MB";
+                    case NailType.DALTATO_NAIL_58MB: return "5/8 MB";
+                    case NailType.DALTATO_NAIL_34MB: return "3/4 MB";
+                    case NailType.DALTATO_NAIL_78MB: return "7/8 MB";
+                    case NailType.DALTATO_NAIL_1MB: return "1 MB";
+                    case NailType.DALTATO_NAIL_RFB4X5: return "RFB#4x5";
+                    case NailType.DALTATO_NAIL_RFB5X5: return "RFB#5x5";
+                    case NailType.DALTATO_NAIL_RFB5X8: return "RFB#5x8";
+                    case NailType.DALTATO_NAIL_RFB5X8SET: return "RFB#5X8 & SET Epoxy";
+                    case NailType.DALTATO_NAIL_RFB5X12SET: return "RFB#5X12 & SET Epoxy";
+                    case NailType.DALTATO_NAIL_SB58X24: return "SB5/8X24";
+                    case NailType.DALTATO_NAIL_SB78X24: return "SB7/8X24";
+                    case NailType.DALTATO_NAIL_SDS14X15: return "SDS 1/4x1-1/2";
+                    case NailType.DALTATO_NAIL_SDS14X175: return "SDS 1/4x1-3/4";
+                    case NailType.DALTATO_NAIL_SDS14X2: return "SDS 1/4x2";
+                    case NailType.DALTATO_NAIL_SDS14X25: return "SDS 1/4x2-1/2";
+                    case NailType.DALTATO_NAIL_SDS14X3: return "SDS 1/4x3";
+                    case NailType.DALTATO_NAIL_SDS14X45: return "SDS 1/4x4-1/2";
+                    case NailType.DALTATO_NAIL_SDS14X6: return "SDS 1/4x6";
+                    case NailType.DALTATO_NAIL_SN8X14: return "#8x1.25";
+                    case NailType.DALTATO_NAIL_SN8X15: return "#8x1.5";
+                    case NailType.DALTATO_NAIL_SPEC: return "Spec.";
+                    case NailType.DALTATO_NAIL_TAPCON14: return "TAPCON 1/4";
+                    case NailType.DALTATO_NAIL_TAPCON316: return "TAPCON 3/16";
+                    case NailType.DALTATO_NAIL_TEARDROP: return "Strong-Grip";
+                    case NailType.DALTATO_NAIL_TITEN14: return "TITEN 1/4";
+                    case NailType.DALTATO_NAIL_TITEN14X175: return "TITEN 1/4x1 3/4";
+                    case NailType.DALTATO_NAIL_TITEN14X225: return "TITEN 1/4x2 1/4";
+                    case NailType.DALTATO_NAIL_TITEN316X225: return "TITEN 3/16x2 1/4";
+                    case NailType.DALTATO_NAIL_TTN38X4HD: return "TITEN 3/8x4 HD";
+                    case NailType.DALTATO_NAIL_TTN38X5HD: return "TITEN 3/8x5 HD";
+                    case NailType.DALTATO_NAIL_THDBP: return "THD & BP";
+                    case NailType.DALTATO_NAIL_WELD18: return "1/8 WELD";
+                    case NailType.DALTATO_NAIL_WELD316: return "3/16 WELD";
+                    case NailType.DALTATO_NAIL_WELD14: return "1/4 WELD";
+                    case NailType.DALTATO_NAIL_27512_DWL: return "1/2 x 2 3/4 Dowel";
+                    case NailType.DALTATO_NAIL_32512_DWL: return "1/2 x 3 1/4 Dowel";
+                    case NailType.DALTATO_NAIL_47512_DWL: return "1/2 x 4 3/4 Dowel";
+                    case NailType.DALTATO_NAIL_12AB: return "1/2AB";
                     // Any type without its own case falls back to the enum member name, so adding
                     // an enum value never throws here but shows the raw name.
                     default: return m_type.ToString();
@@ -625,6 +625,98 @@ namespace EvteRen.HangerSelector.Canada
             }
             
             return modelNames;
+        }
+
+        /// <summary>
+        /// Sends the first joist of JoistList with the header and options to the native selector
+        /// and returns every hanger that fits, in the order SortType asks for. A null TFBend,
+        /// TFSlope, Skew or Slope is sent as None with a zero angle; a rejected input throws the
+        /// matching HangerException.
+        /// </summary>
+        public unsafe List<OutputData> Select()
+        {
+            if (m_joistList.Count == 0)
+                throw new JoistException();
+            Joist joist = m_joistList[0];
+
+            SstHgrIn5 input = new SstHgrIn5();
+            input.loadDuration = m_loadDuration;
+            input.upliftDuration = m_upliftDuration;
+            input.headerType = (int)m_header.Type;
+            input.headerWidth = m_header.Width;
+            input.headerHeight = m_header.Height;
+            input.headerPly = m_header.Ply;
+            input.kingWidth = m_kingWidth;
+            input.kingHeight = m_kingHeight;
+            if (m_tfBend != null)
+            {
+                input.tfBendType = (int)m_tfBend.Type;
+                input.tfBendAngle = m_tfBend.Angle;
+            }
+            input.tfOffsetType = (int)m_tfOffsetType;
+            if (m_tfSlope != null)
+            {
+                input.tfSlopeType = (int)m_tfSlope.Type;
+                input.tfSlopeAngle = m_tfSlope.Angle;
+            }
+            input.styleType = (int)m_styleType;
+            input.sortType = (int)m_sortType;
+            input.joistType = (int)joist.Type;
+            input.joistWidth = joist.Width;
+            input.joistHeight = joist.Height;
+            input.joistPly = joist.Ply;
+            input.joistLoad = joist.Load;
+            input.joistUplift = joist.Uplift;
+            if (joist.Skew != null)
+            {
+                input.skewType = (int)joist.Skew.Type;
+                input.skewAngle = joist.Skew.Angle;
+            }
+            if (joist.Slope != null)
+            {
+                input.slopeType = (int)joist.Slope.Type;
+                input.slopeAngle = joist.Slope.Angle;
+            }
+
+            List<OutputData> outputList = new List<OutputData>();
+            SstHgrOut5 output;
+            // Each call returns how many hangers fit and copies the one asked for into output.
+            for (int i = 0; ; i++)
+            {
+                int count = Module1.sstCanHgrGet5(&input, &output, i);
+                switch (count)
+                {
+                    case -1: throw new LoadException();
+                    case -2: throw new UpliftException();
+                    case -3: throw new HeaderException();
+                    case -4: throw new JoistException();
+                    case -5: throw new SkewException();
+                    case -6: throw new SlopeException();
+                    case -7: throw new TFException();
+                    case -8: throw new StyleException();
+                    case -9: throw new SortException();
+                    case -10: throw new KingException();
+                }
+                if (i >= count)
+                    return outputList;
+
+                OutputData outputData = new OutputData();
+                outputData.ModelName = new string(output.modelName);
+                outputData.SpecialInfo = new string(output.specialInfo);
+                outputData.CatalogPage = new string(output.catalogPage);
+                outputData.NoteType = (NoteType)output.noteType;
+                outputData.BSize = output.bSize;
+                outputData.HSize = output.hSize;
+                outputData.TFSize = output.tfSize;
+                outputData.WSize = output.wSize;
+                outputData.LoadCapacity = output.loadCapacity;
+                outputData.UpliftCapacity = output.upliftCapacity;
+                outputData.CostIndex = output.costIndex;
+                outputData.BackBlock = (BackBlock)output.backBlock;
+                for (int n = 0; n < output.nailCount; n++)
+                    outputData.NailList.Add(new Nail((NailUse)output.nailUse[n], (NailType)output.nailType[n], output.nailQty[n]));
+                outputList.Add(outputData);
+            }
         }
     }
 
