@@ -187,7 +187,7 @@ namespace BeldeVel
             m_iTFSlopeType = m_arrTFSlopeTypes.First();
             m_iTFOffsetType = m_arrTFOffsetTypes.First();
 
-            m_iSortType = SortType.MinPrice;
+            m_iSortType = SortType.CostIndex;
 
             // Slopes within ±0.01 count as flat and keep the first SlopeType; exactly ±0.01
             // matches no branch and also keeps it.
@@ -201,25 +201,25 @@ namespace BeldeVel
                 // angle below is still set.
                 if (iLeftOrRightEnd == 0)
                 {
-                    m_iSlopeType = SlopeType.UPWARD_LEFT;
+                    m_iSlopeType = SlopeType.Up;
                 }
                 else if (iLeftOrRightEnd == 1)
                 {
-                    m_iSlopeType = SlopeType.UPWARD_RIGHT;
+                    m_iSlopeType = SlopeType.Down;
                 }
 
             }
             else if (fSlope < -0.01f)
             {
-                // A negative slope flips the direction: the left end (0) gets UPWARD_RIGHT and the
-                // right end (1) gets UPWARD_LEFT.
+                // A negative slope flips the direction: the left end (0) gets Down and the
+                // right end (1) gets Up.
                 if (iLeftOrRightEnd == 0)
                 {
-                    m_iSlopeType = SlopeType.UPWARD_RIGHT;
+                    m_iSlopeType = SlopeType.Down;
                 }
                 else if (iLeftOrRightEnd == 1)
                 {
-                    m_iSlopeType = SlopeType.UPWARD_LEFT;
+                    m_iSlopeType = SlopeType.Up;
                 }
             }
             // Runs for every branch, so the angle sent is the magnitude and direction lives only
@@ -349,44 +349,44 @@ namespace BeldeVel
                 // SG_GTE49_D_FIR maps to Southern Pine here; SG_GTE43_H_FIR gives DF-HF and every
                 // other group, including NO_SPECIES_GROUP, gives SPF.
                 if (m_iJoistSpeciesGroup == SpeciesGroup.SG_GTE49_D_FIR)
-                    m_iJoistType = JoistType.SP;                        //South Pine
+                    m_iJoistType = JoistType.SawnSP;                        //South Pine
 
                 else if (m_iJoistSpeciesGroup == SpeciesGroup.SG_GTE43_H_FIR)
-                    m_iJoistType = JoistType.DF_HF;                     //DF -HF
+                    m_iJoistType = JoistType.SawnHF;                     //DF -HF
 
                 else
-                    m_iJoistType = JoistType.SPF;                       //SPF
+                    m_iJoistType = JoistType.SawnSPF;                       //SPF
             }
             else if (m_iJoistMaterial == material.GLULAM)   //Glulam
             {
                 // Glulam with the northern or no species group matches neither branch and keeps
                 // the zero joist type.
                 if (m_iJoistSpeciesGroup == SpeciesGroup.SG_GTE42_SPF || m_iJoistSpeciesGroup == SpeciesGroup.SG_GTE43_H_FIR)
-                    m_iJoistType = JoistType.GLULAM_VISUAL;
+                    m_iJoistType = JoistType.GlulamSPF;
                 else if (m_iJoistSpeciesGroup == SpeciesGroup.SG_GTE49_D_FIR)
-                    m_iJoistType = JoistType.GLULAM_PINE;
+                    m_iJoistType = JoistType.GlulamDFSP;
             }
             else if (m_iJoistMaterial == material.I_JOIST)  //I-joist
             {
                 if (m_iJoistSpeciesGroup == SpeciesGroup.SG_GTE49_D_FIR)
-                    m_iJoistType = JoistType.IJOIST_SP;                 //I-joist
+                    m_iJoistType = JoistType.IJoistDF1500;                 //I-joist
                 else
-                    m_iJoistType = JoistType.IJOIST_SPFDF;              //I-joist
+                    m_iJoistType = JoistType.IJoistSPF1500;              //I-joist
             }
             else if (m_iJoistMaterial == material.OTHER)    //Other
             {
                 // Only OTHER reads the SCL code; NO_SCL_TYPE leaves the zero joist type.
                 if (m_iJoistSCLType == SCLType.SCL_LVL_DFSP)
-                    m_iJoistType = JoistType.SCL_LVL;
+                    m_iJoistType = JoistType.LVL_DFSP;
 
                 else if (m_iJoistSCLType == SCLType.SCL_LVL_SPF)
-                    m_iJoistType = JoistType.SCL_LVL_SPF;
+                    m_iJoistType = JoistType.LVL_SPF;
 
                 else if (m_iJoistSCLType == SCLType.SCL_LSL)
-                    m_iJoistType = JoistType.SCL_LSL;
+                    m_iJoistType = JoistType.LSL;
 
                 else if (m_iJoistSCLType == SCLType.SCL_PSL)
-                    m_iJoistType = JoistType.SCL_PSL;
+                    m_iJoistType = JoistType.PSL;
             }
             //-----------------------------------
 
@@ -401,22 +401,22 @@ namespace BeldeVel
                 {
                     if (m_iHeaderSCLType == SCLType.SCL_LVL_DFSP)
                     {
-                        m_iHeaderType = HeaderType.SCL_LVL_LEDGER;
+                        m_iHeaderType = HeaderType.LedgerLVL_DFSP;
                         return;
                     }
                     if (m_iHeaderSCLType == SCLType.SCL_LVL_SPF)
                     {
-                        m_iHeaderType = HeaderType.SCL_LVL_SPF_LEDGER;
+                        m_iHeaderType = HeaderType.LedgerLVL_SPF;
                         return;
                     }
                     if (m_iHeaderSCLType == SCLType.SCL_LSL)
                     {
-                        m_iHeaderType = HeaderType.SCL_LSL_LEDGER;
+                        m_iHeaderType = HeaderType.LedgerLSL;
                         return;
                     }
                     if (m_iHeaderSCLType == SCLType.SCL_PSL)
                     {
-                        m_iHeaderType = HeaderType.SCL_PSL_LEDGER;
+                        m_iHeaderType = HeaderType.LedgerPSL;
                         return;
                     }
                     // Sawn ledgers need NO_SCL_TYPE; any other unmatched SCL code returns with the
@@ -425,14 +425,14 @@ namespace BeldeVel
                     {
                         if (m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE49_D_FIR)
                         {
-                            m_iHeaderType = HeaderType.LEDGER_SP;
+                            m_iHeaderType = HeaderType.LedgerDF;
                             return;
                         }
                         // The northern species group has no ledger mapping and leaves the header
                         // type at zero.
                         if (m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE42_SPF || m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE43_H_FIR)
                         {
-                            m_iHeaderType = HeaderType.LEDGER_DF_SPF;
+                            m_iHeaderType = HeaderType.LedgerSPF;
                             return;
                         }
                     }
@@ -444,34 +444,34 @@ namespace BeldeVel
                 // Unlike the joist mapping, a header has no DF-HF case: every group except
                 // SG_GTE49_D_FIR maps to SPF.
                 if (m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE49_D_FIR)
-                    m_iHeaderType = HeaderType.SP;                      //South Pine
+                    m_iHeaderType = HeaderType.SawnDF;                      //South Pine
                 else
-                    m_iHeaderType = HeaderType.SPF;
+                    m_iHeaderType = HeaderType.SawnSPF;
             }
             else if (m_iHeaderMaterial == material.GLULAM)                              //Glulam
             {
                 if (m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE42_SPF || m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE43_H_FIR)
-                    m_iHeaderType = HeaderType.GLULAM_VISUAL;
+                    m_iHeaderType = HeaderType.GlulamSPF;
                 else if (m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE49_D_FIR)
-                    m_iHeaderType = HeaderType.GLULAM_PINE;
+                    m_iHeaderType = HeaderType.GlulamDFSP;
             }
             else if (m_iHeaderMaterial == material.I_JOIST)                             //I-joist
             {
                 if (m_iHeaderSpeciesGroup == SpeciesGroup.SG_GTE49_D_FIR)
-                    m_iHeaderType = HeaderType.IJOIST_SP;               //I-joist
+                    m_iHeaderType = HeaderType.IJoistDF1500;               //I-joist
                 else
-                    m_iHeaderType = HeaderType.IJOIST_SPFDF;            //I-joist
+                    m_iHeaderType = HeaderType.IJoistSPF1500;            //I-joist
             }
             else if (m_iHeaderMaterial == material.OTHER)                               //Other
             {
                 if (m_iHeaderSCLType == SCLType.SCL_LVL_DFSP)
-                    m_iHeaderType = HeaderType.SCL_LVL;
+                    m_iHeaderType = HeaderType.LVL_DFSP;
                 else if (m_iHeaderSCLType == SCLType.SCL_LVL_SPF)
-                    m_iHeaderType = HeaderType.SCL_LVL_SPF;
+                    m_iHeaderType = HeaderType.LVL_SPF;
                 else if (m_iHeaderSCLType == SCLType.SCL_LSL)
-                    m_iHeaderType = HeaderType.SCL_LSL;
+                    m_iHeaderType = HeaderType.LSL;
                 else if (m_iHeaderSCLType == SCLType.SCL_PSL)
-                    m_iHeaderType = HeaderType.SCL_PSL;
+                    m_iHeaderType = HeaderType.PSL;
             }
             //-----------------------------------
         }
@@ -560,8 +560,8 @@ namespace BeldeVel
         {
             if (m_nOutputListCount > 0 && m_nOutputListCount > index)
             {
-                // Any BackBlock value other than NONE_BB is reported as true.
-                if (m_lstOutputList[index].BackBlock == BackBlock.NONE_BB)
+                // Any BackBlock value other than No is reported as true.
+                if (m_lstOutputList[index].BackBlock == BackBlock.No)
                     return false;
                 else
                     return true;
@@ -613,9 +613,9 @@ namespace BeldeVel
         {
             if (m_nOutputListCount > 0 && m_nOutputListCount > index)
             {
-                // Any note type other than NONE_NT is reported as needing stiffeners, not only
+                // Any note type other than None is reported as needing stiffeners, not only
                 // stiffener notes.
-                if (m_lstOutputList[index].NoteType == NoteType.NONE_NT)
+                if (m_lstOutputList[index].NoteType == NoteType.None)
                     return false;
                 else
                     return true;
