@@ -31,6 +31,9 @@ namespace MigrationOptions
         {
             InitializeComponent();
             m_oCongfiguration = oConfiguration;
+            // The installer's silent field arrives in m_bSilentDeploy, which
+            // ReadSilentDeployData resets from the answers file.
+            bNordicSilentDeploy = m_oCongfiguration.m_bSilentDeploy;
             m_oCongfiguration.ReadSilentDeployData();
             // If nobody presses OK, the current selections are applied after 300000 ms, that is 5
             // minutes.
@@ -386,7 +389,7 @@ namespace MigrationOptions
             {
                 if (strFileContent.Contains("NordicSettings=Non-Residential"))
                 {
-                    strFileContent = strFileContent.Replace("NordicSettings=Non-Residential", "NordicSettings=residential");
+                    strFileContent = strFileContent.Replace("NordicSettings=Non-Residential", "NordicSettings=Residential");
                 }
 
                 // Both the spaced and the unspaced forms of LineLoadsDesignSpanOnly are handled,
@@ -405,7 +408,7 @@ namespace MigrationOptions
             {
                 if (strFileContent.Contains("NordicSettings=Residential"))
                 {
-                    strFileContent = strFileContent.Replace("NordicSettings=Residential", "NordicSettings=Non-residential");
+                    strFileContent = strFileContent.Replace("NordicSettings=Residential", "NordicSettings=Non-Residential");
                 }
 
                 if (strFileContent.Contains("LineLoadsDesignSpanOnly = 1"))

@@ -135,6 +135,8 @@ namespace MigrationOptions
 		    // directly, so it must end with a backslash.
 		    installConfiguration.m_strTargetFoler = _strTargetFolder;
 		    installConfiguration.m_strDatabaseFolder = _strDatabaseFolder;
+		    // Any fifth field asks for a silent deploy.
+		    installConfiguration.m_bSilentDeploy = _strSilentMigration.Length > 0;
 
 		    return installConfiguration;
 		}
