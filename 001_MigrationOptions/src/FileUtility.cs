@@ -32,8 +32,8 @@ namespace MigrationOptions
             return "";
         }
         /// <summary>
-        /// Returns the shortcut's WorkingDirectory, not its TargetPath. Callers append the PDF file
-        /// name straight onto it with no separator. A missing .lnk gives an empty string.
+        /// Returns the shortcut's WorkingDirectory, not its TargetPath. Callers join the PDF file
+        /// name onto it. A missing .lnk gives an empty string.
         /// </summary>
         static string GetLinkTagetPathName(string linkPathName)
         {
@@ -111,11 +111,11 @@ namespace MigrationOptions
                         // working directory.
                         if (fi.Name == "CSA O86-09 Online.lnk")
                         {
-                            return GetLinkTagetPathName(fi.FullName) + "CSA O86 Online.pdf";
+                            return Path.Combine(GetLinkTagetPathName(fi.FullName), "CSA O86 Online.pdf");
                         }
                         if (fi.Name == "CSA Online.lnk")
                         {
-                            return GetLinkTagetPathName(fi.FullName) + "CSA O86 Online.pdf";
+                            return Path.Combine(GetLinkTagetPathName(fi.FullName), "CSA O86 Online.pdf");
                         }
                     }
                     catch (FileNotFoundException e)

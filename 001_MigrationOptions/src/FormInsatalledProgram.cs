@@ -117,11 +117,11 @@ namespace MigrationOptions
                         FileInfo fi = new FileInfo(file);
                         if (fi.Name == "CSA O86-09 Online.lnk")
                         {
-                            return GetLinkTagetPathName(fi.FullName) + "CSA O86 Online.pdf";
+                            return Path.Combine(GetLinkTagetPathName(fi.FullName), "CSA O86 Online.pdf");
                         }
                         if (fi.Name == "CSA Online.lnk")
                         {
-                            return GetLinkTagetPathName(fi.FullName) + "CSA O86 Online.pdf";
+                            return Path.Combine(GetLinkTagetPathName(fi.FullName), "CSA O86 Online.pdf");
                         }
                     }
                     catch (FileNotFoundException e)
@@ -173,8 +173,9 @@ namespace MigrationOptions
         private void LoadSoftwareList2()
         {
             // Win32_Product enumerates Windows Installer products through WMI.
-            var searcher2 = new ManagementObjectSearcher("Select * from Win32_Product");
-            foreach (ManagementObject p in searcher2.Get())
+            using var searcher2 = new ManagementObjectSearcher("Select * from Win32_Product");
+            using ManagementObjectCollection products = searcher2.Get();
+            foreach (ManagementObject p in products)
             {
                 if (p["Name"].ToString().Contains("Design Office"))
                 {
@@ -229,8 +230,14 @@ namespace MigrationOptions
 
         private void FormInsatalledProgram_Load(object sender, EventArgs e)
         {
-
-            string strPath = GetOnlineDesignCodePdfPath();
+            LoadSoftwareList2();
+            string strPath = "";
+            try
+            {
+                strPath = GetOnlineDesignCodePdfPath();
+            }
+            // Thrown when the all-users Start menu folder does not exist.
+            catch (ArgumentException) { }
         }
 
         protected override void Dispose(bool disposing)

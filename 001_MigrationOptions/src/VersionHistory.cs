@@ -25,6 +25,9 @@ namespace MigrationOptions
             // The key is opened read-only from the local machine hive.
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(registry_key))
             {
+                // A missing key, such as Wow6432Node on a 32-bit system, opens as null.
+                if (key == null)
+                    return ver;
                 foreach (string subkey_name in key.GetSubKeyNames())
                     {
                         // Each subkey is disposed before the next is opened, so only one handle

@@ -99,5 +99,12 @@ namespace Backend.Tests
             Assert.False(m_oConfiguration.ReadSilentDeployData());
             Assert.False(m_oConfiguration.m_bSilentDeploy);
         }
+
+        [Fact]
+        public void MissingUninstallKeyGivesAnEmptyVersionHistory()
+        {
+            // Mono's registry has no Wow6432Node key, as on a 32-bit Windows.
+            Assert.Equal("", VersionHistory.GetLastVersion64());
+        }
     }
 }

@@ -19,8 +19,8 @@ namespace IWshRuntimeLibrary
         /// Dispatch IDs must equal those in the type library for late-bound calls to reach the
         /// right property.
         /// </summary>
-        [DispId(0x3eb)]
-        string TargetPath { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x3eb)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x3eb)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x3ed)]
+        string TargetPath { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x3ed)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x3ed)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(0x3ef)]
         string WorkingDirectory { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x3ef)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x3ef)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
