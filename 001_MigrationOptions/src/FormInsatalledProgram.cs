@@ -231,10 +231,9 @@ namespace MigrationOptions
         private void FormInsatalledProgram_Load(object sender, EventArgs e)
         {
             LoadSoftwareList2();
-            string strPath = "";
             try
             {
-                strPath = GetOnlineDesignCodePdfPath();
+                string strPath = GetOnlineDesignCodePdfPath();
             }
             // Thrown when the all-users Start menu folder does not exist.
             catch (ArgumentException) { }
