@@ -191,28 +191,25 @@ namespace MigrationOptions
             }
             else if (bSilent)
             {
-                // Index 1 is KeepSizerSettings, 7 is KeepNordicResidentialSetting and 8 is
-                // KeepNordicImperialSetting, matching the names set in
-                // InstallConfigureation.InitializeSilentDeployData.
-                bUpgradeInstalllation = m_oCongfiguration.m_abSilentDeployVariables[1]; //keep sizer setting
+                bUpgradeInstalllation = m_oCongfiguration.m_abSilentDeployVariables[(int)SilentDeployVariables.KEEP_SIZER_SETTINGS];
                 if (bIsNordicConnectionsUpdate)
                 {
-                    radioButtonResidential.Checked = m_oCongfiguration.m_abSilentDeployVariables[7];
+                    radioButtonResidential.Checked = m_oCongfiguration.m_abSilentDeployVariables[(int)SilentDeployVariables.NORDIC_RESIDENTIAL_SETTING];
                     radioButtonNonResidentaial.Checked = !radioButtonResidential.Checked;
-                    radioButtonImperial.Checked = m_oCongfiguration.m_abSilentDeployVariables[8];
+                    radioButtonImperial.Checked = m_oCongfiguration.m_abSilentDeployVariables[(int)SilentDeployVariables.NORDIC_IMPERIAL_SETTING];
                     radioButtonMetric.Checked = !radioButtonImperial.Checked;
                 }
             }
             else if (bSave)
             {
                 // save options supplied by user
-                m_oCongfiguration.m_abSilentDeployVariables[1] = bUpgradeInstalllation; 
-                // Indexes 7 and 8 are stored only for Nordic types, and WriteSilentDeployData
-                // skips them for all others.
+                m_oCongfiguration.m_abSilentDeployVariables[(int)SilentDeployVariables.KEEP_SIZER_SETTINGS] = bUpgradeInstalllation; 
+                // The residential and imperial answers are stored only for Nordic types, and
+                // WriteSilentDeployData skips them for all others.
                 if (bIsNordicConnectionsUpdate)
                 {
-                    m_oCongfiguration.m_abSilentDeployVariables[7] = radioButtonResidential.Checked;
-                    m_oCongfiguration.m_abSilentDeployVariables[8] = radioButtonImperial.Checked;
+                    m_oCongfiguration.m_abSilentDeployVariables[(int)SilentDeployVariables.NORDIC_RESIDENTIAL_SETTING] = radioButtonResidential.Checked;
+                    m_oCongfiguration.m_abSilentDeployVariables[(int)SilentDeployVariables.NORDIC_IMPERIAL_SETTING] = radioButtonImperial.Checked;
                 }
                 // On success this also sets m_bSilentDeploy on the shared configuration.
                 m_oCongfiguration.WriteSilentDeployData();

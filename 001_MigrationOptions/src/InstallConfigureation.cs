@@ -28,23 +28,23 @@ namespace MigrationOptions
         public void InitializeSilentDeployData()
         {
             m_bSilentDeploy = false;
-            m_abSilentDeployVariables = new bool[9];
-            m_astrSilentDeployStrings = new string[9];
+            m_abSilentDeployVariables = new bool[(int)SilentDeployVariables.NUMBER_OF_SILENT_DEPLOY_VARIABLES];
+            m_astrSilentDeployStrings = new string[(int)SilentDeployVariables.NUMBER_OF_SILENT_DEPLOY_VARIABLES];
 
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < (int)SilentDeployVariables.NUMBER_OF_SILENT_DEPLOY_VARIABLES; i++)
             {
                 m_abSilentDeployVariables[i] = false;
             }
 
-            m_astrSilentDeployStrings[0] = "KeepConnectionsSettings";
-            m_astrSilentDeployStrings[1] = "KeepSizerSettings";
-            m_astrSilentDeployStrings[2] = "KeepShearwallsSettings";
-            m_astrSilentDeployStrings[3] = "KeepStandardShearwalls";
-            m_astrSilentDeployStrings[4] = "KeepHolddownDatabase";
-            m_astrSilentDeployStrings[5] = "KeepStandardDatabaseFiles";
-            m_astrSilentDeployStrings[6] = "KeepCustomDatabaseFiles";
-            m_astrSilentDeployStrings[7] = "KeepNordicResidentialSetting";
-            m_astrSilentDeployStrings[8] = "KeepNordicImperialSetting";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.KEEP_CONNECTIONS_SETTINGS] = "KeepConnectionsSettings";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.KEEP_SIZER_SETTINGS] = "KeepSizerSettings";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.KEEP_SHEARWALLS_SETTINGS] = "KeepShearwallsSettings";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.KEEP_STANDARD_SHEARWALLS] = "KeepStandardShearwalls";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.KEEP_HOLDDOWN_DATABASE] = "KeepHolddownDatabase";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.KEEP_STANDARD_DATABASE_FILES] = "KeepStandardDatabaseFiles";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.KEEP_CUSTOM_DATABASE_FILES] = "KeepCustomDatabaseFiles";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.NORDIC_RESIDENTIAL_SETTING] = "KeepNordicResidentialSetting";
+            m_astrSilentDeployStrings[(int)SilentDeployVariables.NORDIC_IMPERIAL_SETTING] = "KeepNordicImperialSetting";
         }
 
         /// <summary>
@@ -83,11 +83,11 @@ namespace MigrationOptions
                     m_bSilentDeploy = true;
                     //iterations of the nordic data differs. So we decide how many iterations of the foreach loop we need to do based
                     //off of the line we are reading from.
-                    int iLength = bIsNordicConnections ? 9 : 7;
+                    int iLength = bIsNordicConnections ? (int)SilentDeployVariables.NUMBER_OF_SILENT_DEPLOY_VARIABLES : (int)SilentDeployVariables.NORDIC_RESIDENTIAL_SETTING;
                     for (int iIndex = 0; iIndex < iLength; iIndex++)
                     {
                         //Only the Nordic configuration file has the two extra lines at 7 and 8.
-                        if (!bIsNordicConnections && (iIndex == 7 || iIndex == 8))
+                        if (!bIsNordicConnections && (iIndex == (int)SilentDeployVariables.NORDIC_RESIDENTIAL_SETTING || iIndex == (int)SilentDeployVariables.NORDIC_IMPERIAL_SETTING))
                         {
                             continue;
                         }
@@ -133,7 +133,7 @@ namespace MigrationOptions
             string strYes = "=Yes";
             string strNo = "=No";
             char cSeparator = '\n';
-            string[] strAnswerString = new string[9];
+            string[] strAnswerString = new string[(int)SilentDeployVariables.NUMBER_OF_SILENT_DEPLOY_VARIABLES];
 
             bool bIsNordicConnectionsUpdate = (m_eType == InstallType.Nordic_Csa_Expanded ||
                 m_eType == InstallType.Nordic_Csa_Internal ||
@@ -142,9 +142,9 @@ namespace MigrationOptions
                 m_eType == InstallType.Nordic_Nds_Internal ||
                 m_eType == InstallType.Nordic_Nds_Standard);
 
-            for (int iIndex = 0; iIndex < 9; iIndex++)
+            for (int iIndex = 0; iIndex < (int)SilentDeployVariables.NUMBER_OF_SILENT_DEPLOY_VARIABLES; iIndex++)
             {
-                if (!bIsNordicConnectionsUpdate && (iIndex == 7 || iIndex == 8))
+                if (!bIsNordicConnectionsUpdate && (iIndex == (int)SilentDeployVariables.NORDIC_RESIDENTIAL_SETTING || iIndex == (int)SilentDeployVariables.NORDIC_IMPERIAL_SETTING))
                 {
                     continue;
                 }
@@ -159,7 +159,7 @@ namespace MigrationOptions
                 }
 
                 strFileContents += strAnswerString[iIndex];
-                if (iIndex < 8)
+                if (iIndex < (int)SilentDeployVariables.NORDIC_IMPERIAL_SETTING)
                 {
                     strFileContents += cSeparator.ToString();
                 }
