@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using IWshRuntimeLibrary;
 
 namespace IWshRuntimeLibrary
 {
@@ -10,7 +9,7 @@ namespace IWshRuntimeLibrary
     /// Managed view of the Windows Script Host shortcut object. The flags mark it dual and
     /// dispatchable, and the GUID must match that library's interface.
     /// </summary>
-    [ComImport, TypeLibType(((short)0x1040)), DefaultMember("FullName"), Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("FullName"), Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     public interface IWshShortcut
     {
         [DispId(0)]
