@@ -17,14 +17,10 @@ namespace EvteRen.HangerSelector
 
 
 
-// <HangerException>
-
 public HangerException(string msg) : 
         base(msg)
 {
 }
-
-// </HangerException>
 
 
 
@@ -43,14 +39,10 @@ public HangerException(string msg) :
 
 
 
-// <LoadException>
-
 public LoadException() : 
         base("Invalid Load or Duration")
 {
 }
-
-// </LoadException>
 
 
 
@@ -66,14 +58,10 @@ public LoadException() :
 
 
 
-// <UpliftException>
-
 public UpliftException() : 
         base("Invalid Uplift or Duration")
 {
 }
-
-// </UpliftException>
 
 
 
@@ -89,14 +77,10 @@ public UpliftException() :
 
 
 
-// <HeaderException>
-
 public HeaderException() : 
         base("Invalid Header/Girder Type or Size")
 {
 }
-
-// </HeaderException>
 
 
 
@@ -112,14 +96,10 @@ public HeaderException() :
 
 
 
-// <JoistException>
-
 public JoistException() : 
         base("Invalid Joist/Truss Type or Size")
 {
 }
-
-// </JoistException>
 
 
 
@@ -135,14 +115,10 @@ public JoistException() :
 
 
 
-// <SkewException>
-
 public SkewException() : 
         base("Invalid Skew")
 {
 }
-
-// </SkewException>
 
 
 
@@ -158,14 +134,10 @@ public SkewException() :
 
 
 
-// <SlopeException>
-
 public SlopeException() : 
         base("Invalid Slope")
 {
 }
-
-// </SlopeException>
 
 
 
@@ -181,14 +153,10 @@ public SlopeException() :
 
 
 
-// <TFException>
-
 public TFException() : 
         base("Invalid TF Option")
 {
 }
-
-// </TFException>
 
 
 
@@ -204,14 +172,10 @@ public TFException() :
 
 
 
-// <AnsiTpiException>
-
 public AnsiTpiException() : 
         base("Invalid Ansi/Tpi")
 {
 }
-
-// </AnsiTpiException>
 
 
 
@@ -227,14 +191,10 @@ public AnsiTpiException() :
 
 
 
-// <StyleException>
-
 public StyleException() : 
         base("Invalid Hanger Style")
 {
 }
-
-// </StyleException>
 
 
 
@@ -250,14 +210,10 @@ public StyleException() :
 
 
 
-// <SortException>
-
 public SortException() : 
         base("Invalid Sort")
 {
 }
-
-// </SortException>
 
 
 
@@ -276,14 +232,10 @@ public SortException() :
 
 
 
-// <KingException>
-
 public KingException() : 
         base("Invalid Vertical Width or Height")
 {
 }
-
-// </KingException>
 
 
 

@@ -31,8 +31,6 @@ private SortType m_sortType;
 
 
 
-// <InputData>
-
 public InputData() 
 {
     // The joist list is created here and has no setter, so callers fill the same list instance in
@@ -52,12 +50,8 @@ public InputData(int loadDuration, int upliftDuration)
     this.m_upliftDuration = upliftDuration;
 }
 
-// </InputData>
 
 
-
-
-// <get_LoadDuration>
 
 public int LoadDuration 
 { 
@@ -73,12 +67,8 @@ public int LoadDuration
 
 
 
-// </get_LoadDuration>
 
 
-
-
-// <get_UpliftDuration>
 
 public int UpliftDuration 
 { 
@@ -94,12 +84,8 @@ public int UpliftDuration
 
 
 
-// </get_UpliftDuration>
 
 
-
-
-// <get_Header>
 
 public global::EvteRen.HangerSelector.Header Header 
 { 
@@ -115,12 +101,8 @@ public global::EvteRen.HangerSelector.Header Header
 
 
 
-// </get_Header>
 
 
-
-
-// <get_JoistList>
 
 public List<global::EvteRen.HangerSelector.Joist> JoistList 
 { 
@@ -132,12 +114,8 @@ public List<global::EvteRen.HangerSelector.Joist> JoistList
 
 
 
-// </get_JoistList>
 
 
-
-
-// <get_KingWidth>
 
 public double KingWidth 
 { 
@@ -153,12 +131,8 @@ public double KingWidth
 
 
 
-// </get_KingWidth>
 
 
-
-
-// <get_KingHeight>
 
 public double KingHeight 
 { 
@@ -174,12 +148,8 @@ public double KingHeight
 
 
 
-// </get_KingHeight>
 
 
-
-
-// <get_TFBend>
 
 public global::EvteRen.HangerSelector.TFBend TFBend 
 { 
@@ -195,12 +165,8 @@ public global::EvteRen.HangerSelector.TFBend TFBend
 
 
 
-// </get_TFBend>
 
 
-
-
-// <get_TFOffsetType>
 
 public TFOffsetType TFOffsetType 
 { 
@@ -216,12 +182,8 @@ public TFOffsetType TFOffsetType
 
 
 
-// </get_TFOffsetType>
 
 
-
-
-// <get_TFSlope>
 
 public global::EvteRen.HangerSelector.TFSlope TFSlope 
 { 
@@ -237,12 +199,8 @@ public global::EvteRen.HangerSelector.TFSlope TFSlope
 
 
 
-// </get_TFSlope>
 
 
-
-
-// <get_AnsiTpiType>
 
 public AnsiTpiType AnsiTpiType 
 { 
@@ -258,12 +216,8 @@ public AnsiTpiType AnsiTpiType
 
 
 
-// </get_AnsiTpiType>
 
 
-
-
-// <get_StyleType>
 
 public StyleType StyleType 
 { 
@@ -279,12 +233,8 @@ public StyleType StyleType
 
 
 
-// </get_StyleType>
 
 
-
-
-// <get_SideType>
 
 public ConcealedFlangeType SideType 
 { 
@@ -300,12 +250,8 @@ public ConcealedFlangeType SideType
 
 
 
-// </get_SideType>
 
 
-
-
-// <get_SortType>
 
 public SortType SortType 
 { 
@@ -321,12 +267,8 @@ public SortType SortType
 
 
 
-// </get_SortType>
 
 
-
-
-// <EnumerateModels>
 
 public unsafe static List<string> EnumerateModels() 
 {
@@ -349,8 +291,6 @@ public unsafe static List<string> EnumerateModels()
     }
     return list;
 }
-
-// </EnumerateModels>
 
 
 

@@ -35,8 +35,6 @@ private string m_style;
 
 
 
-// <WebInput>
-
 public WebInput() 
 {
     this.m_joistList = new List<global::EvteRen.HangerSelector.WebJoist>();
@@ -51,12 +49,8 @@ public WebInput(string loadDuration, string upliftDuration)
     this.m_upliftDuration = upliftDuration;
 }
 
-// </WebInput>
 
 
-
-
-// <get_LoadDuration>
 
 public string LoadDuration 
 { 
@@ -72,12 +66,8 @@ public string LoadDuration
 
 
 
-// </get_LoadDuration>
 
 
-
-
-// <get_UpliftDuration>
 
 public string UpliftDuration 
 { 
@@ -93,12 +83,8 @@ public string UpliftDuration
 
 
 
-// </get_UpliftDuration>
 
 
-
-
-// <get_Header>
 
 public global::EvteRen.HangerSelector.WebHeader Header 
 { 
@@ -114,12 +100,8 @@ public global::EvteRen.HangerSelector.WebHeader Header
 
 
 
-// </get_Header>
 
 
-
-
-// <get_JoistList>
 
 public List<global::EvteRen.HangerSelector.WebJoist> JoistList 
 { 
@@ -131,12 +113,8 @@ public List<global::EvteRen.HangerSelector.WebJoist> JoistList
 
 
 
-// </get_JoistList>
 
 
-
-
-// <get_AnsiTpi>
 
 public string AnsiTpi 
 { 
@@ -152,12 +130,8 @@ public string AnsiTpi
 
 
 
-// </get_AnsiTpi>
 
 
-
-
-// <get_KingWidth>
 
 public string KingWidth 
 { 
@@ -173,12 +147,8 @@ public string KingWidth
 
 
 
-// </get_KingWidth>
 
 
-
-
-// <get_KingHeightInch>
 
 public string KingHeightInch 
 { 
@@ -194,12 +164,8 @@ public string KingHeightInch
 
 
 
-// </get_KingHeightInch>
 
 
-
-
-// <get_KingHeightFraction>
 
 public string KingHeightFraction 
 { 
@@ -215,12 +181,8 @@ public string KingHeightFraction
 
 
 
-// </get_KingHeightFraction>
 
 
-
-
-// <get_TFBend>
 
 public string TFBend 
 { 
@@ -236,12 +198,8 @@ public string TFBend
 
 
 
-// </get_TFBend>
 
 
-
-
-// <get_TFOffset>
 
 public string TFOffset 
 { 
@@ -257,12 +215,8 @@ public string TFOffset
 
 
 
-// </get_TFOffset>
 
 
-
-
-// <get_TFSlope>
 
 public string TFSlope 
 { 
@@ -278,12 +232,8 @@ public string TFSlope
 
 
 
-// </get_TFSlope>
 
 
-
-
-// <get_SortType>
 
 public SortType SortType 
 { 
@@ -299,12 +249,8 @@ public SortType SortType
 
 
 
-// </get_SortType>
 
 
-
-
-// <get_Style>
 
 public string Style 
 { 
@@ -320,12 +266,8 @@ public string Style
 
 
 
-// </get_Style>
 
 
-
-
-// <GetLoadDuration>
 
 public List<string> GetLoadDuration() 
 {
@@ -340,12 +282,8 @@ public List<string> GetLoadDuration()
     return list;
 }
 
-// </GetLoadDuration>
 
 
-
-
-// <GetUpliftDuration>
 
 public List<string> GetUpliftDuration() 
 {
@@ -355,12 +293,8 @@ public List<string> GetUpliftDuration()
     return list;
 }
 
-// </GetUpliftDuration>
 
 
-
-
-// <GetLoadDurationInternal>
 
 private int GetLoadDurationInternal(string duration) 
 {
@@ -388,12 +322,8 @@ private int GetLoadDurationInternal(string duration)
     return 0;
 }
 
-// </GetLoadDurationInternal>
 
 
-
-
-// <GetUpliftDurationInternal>
 
 private int GetUpliftDurationInternal(string duration) 
 {
@@ -409,12 +339,8 @@ private int GetUpliftDurationInternal(string duration)
     return 0;
 }
 
-// </GetUpliftDurationInternal>
 
 
-
-
-// <GetHeaderType>
 
 public List<string> GetHeaderType() 
 {
@@ -463,12 +389,8 @@ public List<string> GetHeaderType()
     return list;
 }
 
-// </GetHeaderType>
 
 
-
-
-// <GetHeaderTypeInternal>
 
 private HeaderType GetHeaderTypeInternal(string type) 
 {
@@ -633,12 +555,8 @@ private HeaderType GetHeaderTypeInternal(string type)
     return HeaderType.None;
 }
 
-// </GetHeaderTypeInternal>
 
 
-
-
-// <GetJoistType>
 
 public List<string> GetJoistType() 
 {
@@ -668,12 +586,8 @@ public List<string> GetJoistType()
     return list;
 }
 
-// </GetJoistType>
 
 
-
-
-// <GetJoistTypeInternal>
 
 private JoistType GetJoistTypeInternal(string type) 
 {
@@ -762,12 +676,8 @@ private JoistType GetJoistTypeInternal(string type)
     return JoistType.None;
 }
 
-// </GetJoistTypeInternal>
 
 
-
-
-// <GetSkewInternal>
 
 private Skew GetSkewInternal(string angle, string type) 
 {
@@ -815,12 +725,8 @@ private Skew GetSkewInternal(string angle, string type)
     return skew;
 }
 
-// </GetSkewInternal>
 
 
-
-
-// <GetSlopeInternal>
 
 private Slope GetSlopeInternal(string angle, string type) 
 {
@@ -918,12 +824,8 @@ private Slope GetSlopeInternal(string angle, string type)
     return slope;
 }
 
-// </GetSlopeInternal>
 
 
-
-
-// <GetLoad>
 
 public List<string> GetLoad() 
 {
@@ -958,12 +860,8 @@ public List<string> GetLoad()
     return list;
 }
 
-// </GetLoad>
 
 
-
-
-// <GetSkew>
 
 public List<string> GetSkew() 
 {
@@ -981,12 +879,8 @@ public List<string> GetSkew()
     return list;
 }
 
-// </GetSkew>
 
 
-
-
-// <GetSlope>
 
 public List<string> GetSlope() 
 {
@@ -1058,12 +952,8 @@ public List<string> GetSlope()
     return list;
 }
 
-// </GetSlope>
 
 
-
-
-// <GetAnsiTpi>
 
 public List<string> GetAnsiTpi() 
 {
@@ -1078,12 +968,8 @@ public List<string> GetAnsiTpi()
     return list;
 }
 
-// </GetAnsiTpi>
 
 
-
-
-// <GetHeelInch>
 
 public List<string> GetHeelInch() 
 {
@@ -1099,12 +985,8 @@ public List<string> GetHeelInch()
     return list;
 }
 
-// </GetHeelInch>
 
 
-
-
-// <GetHeelFraction>
 
 public List<string> GetHeelFraction() 
 {
@@ -1121,12 +1003,8 @@ public List<string> GetHeelFraction()
     return list;
 }
 
-// </GetHeelFraction>
 
 
-
-
-// <GetKingWidth>
 
 public List<string> GetKingWidth() 
 {
@@ -1138,12 +1016,8 @@ public List<string> GetKingWidth()
     return list;
 }
 
-// </GetKingWidth>
 
 
-
-
-// <GetTFBend>
 
 public List<string> GetTFBend() 
 {
@@ -1164,12 +1038,8 @@ public List<string> GetTFBend()
     return list;
 }
 
-// </GetTFBend>
 
 
-
-
-// <SetTFBend>
 
 private void SetTFBend(InputData input) 
 {
@@ -1203,12 +1073,8 @@ private void SetTFBend(InputData input)
     }
 }
 
-// </SetTFBend>
 
 
-
-
-// <GetTFOffset>
 
 public List<string> GetTFOffset() 
 {
@@ -1219,12 +1085,8 @@ public List<string> GetTFOffset()
     return list;
 }
 
-// </GetTFOffset>
 
 
-
-
-// <SetTFOffset>
 
 private void SetTFOffset(InputData input) 
 {
@@ -1247,12 +1109,8 @@ private void SetTFOffset(InputData input)
     }
 }
 
-// </SetTFOffset>
 
 
-
-
-// <GetTFSlope>
 
 public List<string> GetTFSlope() 
 {
@@ -1273,12 +1131,8 @@ public List<string> GetTFSlope()
     return list;
 }
 
-// </GetTFSlope>
 
 
-
-
-// <SetTFSlope>
 
 private void SetTFSlope(InputData input) 
 {
@@ -1311,12 +1165,8 @@ private void SetTFSlope(InputData input)
     }
 }
 
-// </SetTFSlope>
 
 
-
-
-// <GetStyle>
 
 public List<string> GetStyle() 
 {
@@ -1332,8 +1182,6 @@ public List<string> GetStyle()
     list.Add("H=SDS");
     return list;
 }
-
-// </GetStyle>
 
 
 

@@ -19,8 +19,6 @@ private string m_size;
 
 
 
-// <WebHeader>
-
 public WebHeader() 
 {
 }
@@ -33,12 +31,8 @@ public WebHeader(string type, string size)
     this.m_size = size;
 }
 
-// </WebHeader>
 
 
-
-
-// <get_Type>
 
 public string Type 
 { 
@@ -54,12 +48,8 @@ public string Type
 
 
 
-// </get_Type>
 
 
-
-
-// <get_Size>
 
 public string Size 
 { 
@@ -74,8 +64,6 @@ public string Size
 } 
 
 
-
-// </get_Size>
 
 
 
@@ -105,8 +93,6 @@ private string m_slopeType;
 
 
 
-
-// <WebJoist>
 
 public WebJoist() 
 {
@@ -147,12 +133,8 @@ public WebJoist(string type, string size, string heelInch, string heelFraction)
     this.m_heelFraction = heelFraction;
 }
 
-// </WebJoist>
 
 
-
-
-// <get_Type>
 
 public string Type 
 { 
@@ -168,12 +150,8 @@ public string Type
 
 
 
-// </get_Type>
 
 
-
-
-// <get_Size>
 
 public string Size 
 { 
@@ -189,12 +167,8 @@ public string Size
 
 
 
-// </get_Size>
 
 
-
-
-// <get_HeelInch>
 
 public string HeelInch 
 { 
@@ -210,12 +184,8 @@ public string HeelInch
 
 
 
-// </get_HeelInch>
 
 
-
-
-// <get_HeelFraction>
 
 public string HeelFraction 
 { 
@@ -231,12 +201,8 @@ public string HeelFraction
 
 
 
-// </get_HeelFraction>
 
 
-
-
-// <get_Load>
 
 public int Load 
 { 
@@ -252,12 +218,8 @@ public int Load
 
 
 
-// </get_Load>
 
 
-
-
-// <get_Uplift>
 
 public int Uplift 
 { 
@@ -273,12 +235,8 @@ public int Uplift
 
 
 
-// </get_Uplift>
 
 
-
-
-// <get_SkewAngle>
 
 public string SkewAngle 
 { 
@@ -294,12 +252,8 @@ public string SkewAngle
 
 
 
-// </get_SkewAngle>
 
 
-
-
-// <get_SkewType>
 
 public string SkewType 
 { 
@@ -315,12 +269,8 @@ public string SkewType
 
 
 
-// </get_SkewType>
 
 
-
-
-// <get_SlopeAngle>
 
 public string SlopeAngle 
 { 
@@ -336,12 +286,8 @@ public string SlopeAngle
 
 
 
-// </get_SlopeAngle>
 
 
-
-
-// <get_SlopeType>
 
 public string SlopeType 
 { 
@@ -356,8 +302,6 @@ public string SlopeType
 } 
 
 
-
-// </get_SlopeType>
 
 
 

@@ -24,8 +24,6 @@ public const string Nested = "A nested exception occurred after the primary exce
 
 
 
-// <HelperException>
-
 protected HelperException(SerializationInfo info, StreamingContext context) : 
         base(info, context)
 {
@@ -44,8 +42,6 @@ public HelperException(string message) :
         base(message)
 {
 }
-
-// </HelperException>
 
 
 
@@ -70,8 +66,6 @@ private Exception m_nestedException;
 
 
 
-// <NestableException>
-
 protected NestableException(SerializationInfo info, StreamingContext context) : 
         base(info, context)
 {
@@ -87,12 +81,8 @@ public NestableException(string message, Exception innerException, Exception nes
     this.m_nestedException = nestedException;
 }
 
-// </NestableException>
 
 
-
-
-// <get_NestedException>
 
 public Exception NestedException 
 { 
@@ -108,12 +98,8 @@ public Exception NestedException
 
 
 
-// </get_NestedException>
 
 
-
-
-// <ToString>
 
 public override string ToString() 
 {
@@ -152,12 +138,8 @@ public override string ToString()
     return string.Format(FormatString, args);
 }
 
-// </ToString>
 
 
-
-
-// <GetObjectData>
 
 [SecurityCritical]
 public override void GetObjectData(SerializationInfo info, StreamingContext context) 
@@ -166,8 +148,6 @@ public override void GetObjectData(SerializationInfo info, StreamingContext cont
     // Adds to the base data instead of replacing it, so the base fields still round-trip.
     info.AddValue("NestedException", this.NestedException, typeof(Exception));
 }
-
-// </GetObjectData>
 
 
 
@@ -186,8 +166,6 @@ internal static MultipleStack Instance;
 
 
 
-
-// <MultipleStack>
 
 [SecurityCritical]
 static MultipleStack() 
@@ -210,12 +188,8 @@ private MultipleStack() :
     AppDomain.CurrentDomain.ProcessExit += del;
 }
 
-// </MultipleStack>
 
 
-
-
-// <Destructor>
 
 /// <summary>
 /// Pops every pushed entry and runs those that are EventHandlers, last pushed first.
@@ -234,8 +208,6 @@ private void Destructor(object sender, EventArgs e)
         }
     }
 }
-
-// </Destructor>
 
 
 
