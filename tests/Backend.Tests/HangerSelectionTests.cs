@@ -188,7 +188,7 @@ namespace Backend.Tests
 
         [Theory]
         [InlineData(typeof(InputData), "Runtime.ShutdownStack", "instance", "OnDomainUnload")]
-        [InlineData(typeof(EvteRen.HangerSelector.HangerException), "System.Diagnostics.MultipleStack", "Instance", "Destructor")]
+        [InlineData(typeof(EvteRen.HangerSelector.HangerException), "System.Diagnostics.ShutdownStack", "Instance", "OnDomainUnload")]
         public void UnloadRunsThePushedHandlersLastFirst(Type inAssembly, string stackType, string instanceField, string handler)
         {
             Type type = inAssembly.Assembly.GetType(stackType);

@@ -16,7 +16,7 @@ namespace System.Diagnostics
     /// AppDomain boundaries.
     /// </summary>
     [Serializable()]
-    internal class HelperException : Exception
+    internal class ModuleLoadException : Exception
     {
 
 public const string Nested = "A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n";
@@ -24,21 +24,21 @@ public const string Nested = "A nested exception occurred after the primary exce
 
 
 
-protected HelperException(SerializationInfo info, StreamingContext context) : 
+protected ModuleLoadException(SerializationInfo info, StreamingContext context) : 
         base(info, context)
 {
 }
 
 
 
-public HelperException(string message, Exception innerException) : 
+public ModuleLoadException(string message, Exception innerException) : 
         base(message, innerException)
 {
 }
 
 
 
-public HelperException(string message) : 
+public ModuleLoadException(string message) : 
         base(message)
 {
 }
@@ -56,7 +56,7 @@ public HelperException(string message) :
     /// serialized by hand under the key "NestedException".
     /// </summary>
     [Serializable()]
-    internal class NestableException : HelperException
+    internal class NestableException : ModuleLoadException
     {
 
 private const string FormatString = "\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n";
@@ -157,33 +157,33 @@ public override void GetObjectData(SerializationInfo info, StreamingContext cont
 
 
 
-    internal partial class MultipleStack : Stack
+    internal partial class ShutdownStack : Stack
     {
 
 private static object s_lock;
 
-internal static MultipleStack Instance;
+internal static ShutdownStack Instance;
 
 
 
 
 [SecurityCritical]
-static MultipleStack() 
+static ShutdownStack() 
 {
     // The lock is created before the instance, so it exists by the time the constructor runs.
     s_lock = new object();
-    Instance = new MultipleStack();
+    Instance = new ShutdownStack();
 }
 
 
 
 [SecuritySafeCritical]
-private MultipleStack() : 
+private ShutdownStack() : 
         base()
 {
-    // One handler is used for both events, so Destructor can be called on DomainUnload and again
-    // on ProcessExit.
-    EventHandler del = new EventHandler(Destructor);
+    // One handler is used for both events, so OnDomainUnload can be called on DomainUnload and
+    // again on ProcessExit.
+    EventHandler del = new EventHandler(OnDomainUnload);
     AppDomain.CurrentDomain.DomainUnload += del;
     AppDomain.CurrentDomain.ProcessExit += del;
 }
@@ -194,7 +194,7 @@ private MultipleStack() :
 /// <summary>
 /// Pops every pushed entry and runs those that are EventHandlers, last pushed first.
 /// </summary>
-private void Destructor(object sender, EventArgs e)
+private void OnDomainUnload(object sender, EventArgs e)
 {
     lock (s_lock)
     {
